@@ -14,16 +14,16 @@ namespace GARTARO.C1.ImageCoreWrapper.ImageCore
         /// <summary>
         /// RGB: 3 channel, =3
         /// </summary>
-        RGB,
+        RGB = 3,
 
         /// <summary>
         /// CMYK: 4 channel, =4
         /// </summary>
-        CMYK,
+        CMYK = 4,
 
         /// <summary>
         /// GRAY: 1 channel, =1
         /// </summary>
-		GRAY,
+		GRAY = 1,
     }
 }

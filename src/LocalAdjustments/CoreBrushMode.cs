@@ -1,8 +1,5 @@
 using ImgCore;
 
-using GARTARO.C1.Framework.Extensions;
-using GARTARO.C1.Localization;
-
 namespace GARTARO.C1.ImageCoreWrapper.LocalAdjustments
 {
     /// <summary>

@@ -2,9 +2,6 @@ using System;
 
 using ImgCore;
 
-using GARTARO.C1.Framework.Extensions;
-using GARTARO.C1.Localization;
-
 namespace GARTARO.C1.ImageCoreWrapper.LocalAdjustments
 {
     /// <summary>

@@ -214,9 +214,9 @@ public class MultiColorConverter : System.ComponentModel.TypeConverter
 	/// </summary>
 	public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext? argContext, System.Type argSourceType)
 	{
-		// Only string sources are accepted. Any other source type falls back to the base
+		// String sources are accepted here. Any other source type falls back to the base
 		// converter.
-		return (argSourceType == typeof(string));
+		return (argSourceType == typeof(string)) || base.CanConvertFrom(argContext, argSourceType);
 	}
 
 	/// <summary>
@@ -260,14 +260,14 @@ public class MultiColorConverter : System.ComponentModel.TypeConverter
 		{
 			// split token by the ':' separator   "     r       :             0.5   "
 			string[] subs = token.Split(':');
-			// Keys are matched exactly and case-sensitively, so "R:0.5" or " r:0.5" is ignored. A
-			// repeated key keeps its last value. The "a" entry and unknown keys are skipped.
+			// Keys are trimmed, then matched case-sensitively, so " r :0.5" is read but "R:0.5" is
+			// ignored. A repeated key keeps its last value. The "a" entry and unknown keys are skipped.
 			if (subs.Length == 2
 				// we don't care about a:0 - its always 1.0 - just parse r,g,b
 				// and always parse as neutral localization (e.g. "1.0")
 				&& float.TryParse(subs[1], NumberStyles.Any, CultureInfo.InvariantCulture, out float val))
 			{
-				switch (subs[0])
+				switch (subs[0].Trim())
 				{
 					case "r": r = val; foundR = true; break;
 					case "g": g = val; foundG = true; break;
