@@ -210,7 +210,7 @@ public class MultiColor
 public class MultiColorConverter : System.ComponentModel.TypeConverter
 {
 	/// <summary>
-	/// only string is convertible to MultiColor
+	/// string is convertible to MultiColor; other sources as the base converter allows
 	/// </summary>
 	public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext? argContext, System.Type argSourceType)
 	{
