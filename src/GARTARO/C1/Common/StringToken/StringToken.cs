@@ -19,10 +19,11 @@ namespace GARTARO.C1.Common.StringToken {
     public const string TOKEN_MATCH = @"(\[[^\[\]]+?\])";
 
     /// <summary>
-    /// Built lazily on the first GetType call and never rebuilt. Two threads making that first call
-    /// at once could both build it.
+    /// Built lazily on the first GetType call and never rebuilt. It is built under s_mapLock, so a
+    /// second thread making that first call waits until the map is full.
     /// </summary>
     private static Dictionary<string, NameTokenType>? s_mapStringToType;
+    private static readonly object s_mapLock = new object();
 
     /// <summary>
     /// Splits a string into an array of Strings
@@ -75,6 +76,7 @@ namespace GARTARO.C1.Common.StringToken {
     // return NameTokenType.UserString if no match
     private static NameTokenType GetType(string argStringToken) {
       // fill the dictionary with all non-variable type tokens
+      lock (s_mapLock)
       if (s_mapStringToType == null) {
         // The map is assigned before it is filled, because AddTokenToMap writes through
         // s_mapStringToType and would silently add nothing if the map were still null.
