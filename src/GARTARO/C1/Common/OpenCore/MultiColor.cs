@@ -115,7 +115,7 @@ public class MultiColor
 	/// <summary>
 	/// Hue converted to an angle
 	/// </summary>
-	public AngleInDegrees HueAsAngle => new((double)m_colorH);
+	public AngleInDegrees HueAsAngle => new(m_colorH);
 	/// <summary>
 	/// Saturation component from 0-100
 	/// </summary>
