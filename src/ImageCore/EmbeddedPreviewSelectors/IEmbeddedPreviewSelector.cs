@@ -12,6 +12,6 @@ namespace GARTARO.C1.ImageCoreWrapper.ImageCore.EmbeddedPreviewSelectors
         /// </summary>
         /// <param name="argSizesAvailable">Insert embedded previews and sizes</param>
         /// <returns>Index of the preview chosen and size</returns>
-        (int size, ImgCore.IC_SizeI) SelectSize(ImgCore.IC_SizeList argSizesAvailable);
+        (int index, ImgCore.IC_SizeI) SelectSize(ImgCore.IC_SizeList argSizesAvailable);
     }
 }
